@@ -4,6 +4,8 @@ using System;
 [Serializable]
 public partial class MobileExit : MonoBehaviour
 {
+	 public float ButtonCooler;
+	 public int ButtonCount;
 	 public MobileExit()
 	 {
 		ButtonCooler = 1f;
