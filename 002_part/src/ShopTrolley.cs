@@ -41,7 +41,8 @@ public class ShopTrolley : MonoBehaviour
             // Integer Random.Range excludes 9, so ItemsTrolley needs at least nine entries.
             int index = Random.Range(0, 9);
 
-            // Items tagged done are rerolled by recursion; if all nine are done this never ends.
+            // Items tagged done, as each shown item is below, are rerolled by recursion; if all nine
+            // are done this never ends.
             if (ItemsTrolley[index].tag == "done")
             {
                 Generate();
@@ -51,6 +52,7 @@ public class ShopTrolley : MonoBehaviour
 
                 count++;
                 ItemsTrolley[index].SetActive(true);
+                ItemsTrolley[index].tag = "done";
                 Appcontroller.RandomShop.Add(ItemsTrolley[index].gameObject.name);
                 DragTrolly.SetActive(true);
                 DragTrolly.GetComponent<Animator>().speed = 1;
