@@ -24,10 +24,10 @@ namespace UnityEngine
 
 		public static int Level { get; private set; }
 		public static bool Quit { get; internal set; }
-		public static float Time { get; private set; }
 
 		internal static bool building;
 		internal static int? pendingLevel;
+		static float time;
 		static readonly List<(MonoBehaviour owner, IEnumerator routine, float resume)> routines = new List<(MonoBehaviour, IEnumerator, float)>();
 
 		/// <summary>Starts the game afresh at a level, with nothing kept from before.</summary>
@@ -36,7 +36,7 @@ namespace UnityEngine
 			Objects.Clear();
 			routines.Clear();
 			Quit = false;
-			Time = 0;
+			time = 0;
 			Load(level);
 		}
 
@@ -95,8 +95,8 @@ namespace UnityEngine
 		/// <summary>One frame: Start where due, Update, coroutines, OnGUI, then a level load asked for.</summary>
 		public static void Frame()
 		{
-			Time += FrameTime;
-			UnityEngine.Time.deltaTime = FrameTime;
+			time += FrameTime;
+			Time.deltaTime = FrameTime;
 			var scripts = Objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 			foreach (var m in scripts.Where(Running).ToList())
 				if (!m.started)
@@ -107,7 +107,7 @@ namespace UnityEngine
 				}
 			foreach (var m in scripts.Where(Running).ToList())
 				m.Call("Update");
-			foreach (var r in routines.Where(r => r.resume <= Time).ToList())
+			foreach (var r in routines.Where(r => r.resume <= time).ToList())
 			{
 				routines.Remove(r);
 				Resume(r.owner, r.routine);
@@ -121,12 +121,12 @@ namespace UnityEngine
 				Load(pendingLevel.Value);
 		}
 
-		static bool Running(MonoBehaviour m) => m.enabled && m.gameObject.activeInHierarchy && Objects.Contains(m.gameObject);
+		static bool Running(MonoBehaviour m) => m.enabled && m.gameObject.activeInHierarchy;
 
 		static void Resume(MonoBehaviour owner, IEnumerator routine)
 		{
 			if (routine.MoveNext())
-				routines.Add((owner, routine, Time + ((routine.Current as WaitForSeconds)?.seconds ?? 0)));
+				routines.Add((owner, routine, time + ((routine.Current as WaitForSeconds)?.seconds ?? 0)));
 		}
 
 		/// <summary>Runs frames for this many seconds, or until the game quits.</summary>
