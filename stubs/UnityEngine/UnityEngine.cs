@@ -81,7 +81,8 @@ namespace UnityEngine
 			Player.Objects.Add(this);
 		}
 
-		public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+		public bool activeInHierarchy => activeSelf && ParentActive;
+		bool ParentActive => transform.parent == null || transform.parent.gameObject.activeInHierarchy;
 
 		public T AddComponent<T>() where T : Component, new()
 		{
@@ -100,7 +101,7 @@ namespace UnityEngine
 			if (activeSelf == value)
 				return;
 			activeSelf = value;
-			if (!Player.building && (transform.parent == null || transform.parent.gameObject.activeInHierarchy))
+			if (!Player.building && ParentActive)
 				Player.SetLive(this, value);
 		}
 
