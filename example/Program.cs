@@ -31,6 +31,7 @@ public static class Program
 	{
 		var w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		float N(int i) => float.Parse(w[i], CultureInfo.InvariantCulture);
+		Vector2 At(int i) => new Vector2(N(i), N(i + 1));
 		try
 		{
 			switch (w.FirstOrDefault())
@@ -38,17 +39,17 @@ public static class Program
 				case null: break;
 				case "level": Player.Load(int.Parse(w[1])); Player.Frame(); break;
 				case "tap":
-					Player.Touch(TouchPhase.Began, new Vector2(N(1), N(2)));
-					Player.Touch(TouchPhase.Ended, new Vector2(N(1), N(2)));
+					Player.Touch(TouchPhase.Began, At(1));
+					Player.Touch(TouchPhase.Ended, At(1));
 					break;
 				case "drag":
-					Player.Touch(TouchPhase.Began, new Vector2(N(1), N(2)));
-					Player.Touch(TouchPhase.Moved, new Vector2(N(3), N(4)));
-					Player.Touch(TouchPhase.Ended, new Vector2(N(3), N(4)));
+					Player.Touch(TouchPhase.Began, At(1));
+					Player.Touch(TouchPhase.Moved, At(3));
+					Player.Touch(TouchPhase.Ended, At(3));
 					break;
 				case "key" when w[1] == "escape": Player.Key(KeyCode.Escape); break;
 				case "wait": Player.Wait(N(1)); break;
-				case "click": Player.Click(new Vector2(N(1), N(2))); break;
+				case "click": Player.Click(At(1)); break;
 				case "send":
 					Player.SendMessage(w[1], w[2], w.Length > 3 ? w[3] : null);
 					Player.Frame();
