@@ -52,6 +52,7 @@ public class FruitTests : GameTest
 		Assert.Equal((0, 0, 0, -1, true), (Appcontroller.PlacedItems, Appcontroller.ObjectsToBeDragged, Appcontroller.trolley1, Appcontroller.SelectedGirl, Appcontroller.IsBgMove));
 		Assert.Empty(Appcontroller.RandomShop);
 		Assert.Empty(Appcontroller.SelectedFruitGameobj);
-		Assert.Equal((false, 4, 3), (Appcontroller.isMusic, Appcontroller.Drag, Gamecontroller.SelectedFruit.Count));
+		Assert.Empty(Gamecontroller.SelectedFruit);
+		Assert.Equal((false, 4), (Appcontroller.isMusic, Appcontroller.Drag));
 	}
 }

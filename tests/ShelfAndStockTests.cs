@@ -63,7 +63,9 @@ public class ShelfAndStockTests : GameTest
 		Do("drag -8 -4 -8 0");
 		Assert.Equal(-4, Get("New1").transform.position.y);
 		Assert.Equal(0, Appcontroller.Drag);
-		for (int i = 0; i < 9; i++)
+		Do("drag -8 -4 1 -1", "drag 1 -1 4 -1");
+		Assert.Equal((1, 1f), (Appcontroller.Drag, Get("New1").transform.position.x));
+		for (int i = 1; i < 9; i++)
 		{
 			Assert.Equal(i, Appcontroller.Drag);
 			Do($"drag {2 * i - 8} -4 {1 + 3 * (i % 3)} -1");

@@ -42,10 +42,11 @@ public class DragNewItems : MonoBehaviour
             {
                 if (detected)
                 {
-                    // A hit leaves the item where it was dropped and still draggable, so it can be
+                    // A hit leaves the item where it was dropped, its collider off so it is not
                     // counted again.
                     if (this.gameObject.GetComponent<Renderer>().bounds.Intersects(Trolly1.GetComponent<Renderer>().bounds) || this.gameObject.GetComponent<Renderer>().bounds.Intersects(Trolly2.GetComponent<Renderer>().bounds) || this.gameObject.GetComponent<Renderer>().bounds.Intersects(Trolly3.GetComponent<Renderer>().bounds))
                     {
+                        GetComponent<Collider2D>().enabled = false;
                         Appcontroller.Drag++;
                         if (Appcontroller.Drag == 9)
                         {

@@ -10,6 +10,8 @@ public class GamePlaySound : MonoBehaviour
     void Awake()
     {
         sound = GetComponent<AudioSource>();
+        if (!Appcontroller.isSound)
+            StopSound();
     }
 
     public static void StopSound()

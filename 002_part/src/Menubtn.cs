@@ -12,8 +12,8 @@ public class Menubtn : MonoBehaviour {
     SpriteRenderer spriteChange;
     Sprite defaultSprite;
     public Sprite changeSprite;
-    bool soundOn = true;
-    bool MusicOn = true;
+    bool soundOn = Appcontroller.isSound;
+    bool MusicOn = Appcontroller.isMusic;
     void Awake()
     {
         spriteChange = GetComponent<SpriteRenderer>();
@@ -21,6 +21,8 @@ public class Menubtn : MonoBehaviour {
     // Use this for initialization
     void Start () {
         defaultSprite = spriteChange.sprite;
+        if ((btnType == 2 && !soundOn) || (btnType == 3 && !MusicOn))
+            spriteChange.sprite = changeSprite;
     }
     
     // Update is called once per frame
@@ -61,8 +63,6 @@ public class Menubtn : MonoBehaviour {
                                 Appcontroller.ClickSound();
                             }
                             spriteChange.sprite = changeSprite;
-                            // soundOn is per instance and starts true, so a reloaded button shows
-                            // the default sprite whatever Appcontroller.isSound holds.
                             soundOn = false;
                             Appcontroller.isSound = false;
                         }

@@ -104,8 +104,8 @@ public class Appcontroller:MonoBehaviour
 
 
 	/// <summary>
-	/// Clears per-round progress only. Sound, music, purchase and ad flags, Drag, and
-	/// Gamecontroller.SelectedFruit keep their values.
+	/// Clears per-round progress, Gamecontroller.SelectedFruit included. Sound, music, purchase and
+	/// ad flags and Drag keep their values.
 	/// </summary>
 	public static void Reset()
 	{
@@ -123,6 +123,7 @@ public class Appcontroller:MonoBehaviour
 		Fruitstobuy.Clear ();
 		RandomShop.Clear ();
 		SelectedFruitGameobj.Clear ();
+		Gamecontroller.SelectedFruit.Clear ();
 		BuyDragFruits.Clear ();
 		Temp = 0;
 		OrderedObject = 0;
