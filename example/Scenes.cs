@@ -13,8 +13,8 @@ public static class Scenes
 	};
 
 	static readonly string[] MenuButtons = { "Play", "Sound", "Music", "Rate", "More" };
-	static readonly string[] ShelfItems = { "Box", "Soap", "Bluebox", "Bottle", "Shampoo", "Jar", "Brush", "Pail", "Gloves" };
-	static readonly string[] Fruits = { "Apple", "Banana", "Grapes", "Mango", "Orange", "Pear" };
+	public static readonly string[] ShelfItems = { "Box", "Soap", "Bluebox", "Bottle", "Shampoo", "Jar", "Brush", "Pail", "Gloves" };
+	public static readonly string[] Fruits = { "Apple", "Banana", "Grapes", "Mango", "Orange", "Pear" };
 
 	static GameObject Make(string name, float x, float y, GameObject parent = null, bool active = true)
 	{
@@ -44,8 +44,8 @@ public static class Scenes
 	}
 
 	// Nine things in a grid of three rows 2 apart, the top row at y 2, starting at x left.
-	static float Column(int i, float left) => left + 2 * (i % 3);
-	static float Row(int i) => 2 - 2 * (i / 3);
+	public static float Column(int i, float left) => left + 2 * (i % 3);
+	public static float Row(int i) => 2 - 2 * (i / 3);
 
 	/// <summary>The camera and ClickObj that every scene has; returns the camera.</summary>
 	static GameObject Common()

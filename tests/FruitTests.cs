@@ -4,8 +4,6 @@ using Xunit;
 
 public class FruitTests : GameTest
 {
-	static readonly string[] Fruits = { "Apple", "Banana", "Grapes", "Mango", "Orange", "Pear" };
-
 	[Fact]
 	public void ThreeDifferentFruitsArePickedTintedAndAloneDraggable()
 	{
@@ -17,7 +15,7 @@ public class FruitTests : GameTest
 		Assert.Equal(3, picked.Distinct().Count());
 		Assert.Equal(3, Appcontroller.ObjectsToBeDragged);
 		Assert.Equal(picked, Appcontroller.SelectedFruitGameobj.Select(o => o.name));
-		foreach (var fruit in Fruits.Select(Get))
+		foreach (var fruit in Scenes.Fruits.Select(Get))
 		{
 			bool isPicked = picked.Contains(fruit.name);
 			Assert.Equal(isPicked, fruit.GetComponent<Collider2D>().enabled);
@@ -37,7 +35,7 @@ public class FruitTests : GameTest
 			Assert.Equal((-12f + i, -1f), (piece.transform.position.x, piece.transform.position.z));
 			Assert.False(Get(picked[i]).GetComponent<Collider2D>().enabled);
 		}
-		Assert.Equal(3, Fruits.Count(name => Get("Basket/" + name).activeSelf));
+		Assert.Equal(3, Scenes.Fruits.Count(name => Get("Basket/" + name).activeSelf));
 	}
 
 	[Fact]

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -21,6 +22,9 @@ public abstract class GameTest
 		Player.Output = Printed.Add;
 		Program.Start();
 	}
+
+	/// <summary>The screen point of place i in a scene's grid of nine that starts at x left.</summary>
+	protected static string At(int i, float left) => FormattableString.Invariant($"{Scenes.Column(i, left)} {Scenes.Row(i)}");
 
 	protected static void Do(params string[] commands)
 	{

@@ -3,9 +3,6 @@ using Xunit;
 
 public class ShelfAndStockTests : GameTest
 {
-	// Nine places in a grid: x from left in steps of 2, rows at y 2, 0, -2.
-	static string At(int i, int left) => $"{left + 2 * (i % 3)} {2 - 2 * (i / 3)}";
-
 	[Fact]
 	public void SlotsStartGreyAndAnItemGoesOnlyOnItsOwnSlot()
 	{

@@ -4,8 +4,6 @@ using Xunit;
 
 public class TrolleyTests : GameTest
 {
-	static readonly string[] ShelfItems = { "Box", "Soap", "Bluebox", "Bottle", "Shampoo", "Jar", "Brush", "Pail", "Gloves" };
-
 	[Fact]
 	public void TimerRevealsThreeObjectsAboutEveryFourSeconds()
 	{
@@ -33,7 +31,7 @@ public class TrolleyTests : GameTest
 			var shown = Player.Objects.Where(o => o.transform.parent == Get("Trolley1").transform && o.activeSelf).Select(o => o.name);
 			Assert.Equal(new[] { "Bluebox", "Box", "Soap" }, shown.OrderBy(name => name));
 			Assert.Equal(new[] { "Bluebox", "Box", "Soap" }, Appcontroller.RandomShop.OrderBy(name => name));
-			foreach (var (name, i) in ShelfItems.Select((name, i) => (name, i)))
+			foreach (var (name, i) in Scenes.ShelfItems.Select((name, i) => (name, i)))
 				Assert.Equal(i < 3, Get(name).GetComponent<Collider2D>().enabled);
 		}
 	}
@@ -62,7 +60,7 @@ public class TrolleyTests : GameTest
 		for (int i = 0; i < 9; i++)
 		{
 			Assert.Equal(3, Player.Level);
-			Do($"drag {-7 + 2 * (i % 3)} {2 - 2 * (i / 3)} {3 + 2 * (i % 3)} {2 - 2 * (i / 3)}");
+			Do($"drag {At(i, -7)} {At(i, 3)}");
 		}
 		Assert.Equal(2, Player.Level);
 	}
