@@ -4,10 +4,6 @@ using System;
 [Serializable]
 public class bgMultiRes : MonoBehaviour
 {
-	 public bgMultiRes()
-	 {
-	 }
-
 	 public void Awake()
 	 {
 	 }

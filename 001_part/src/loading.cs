@@ -5,10 +5,6 @@ using System.Collections;
 [Serializable]
 public class loading : MonoBehaviour
 {
-	 public loading()
-	 {
-	 }
-	
 	 public IEnumerator Start () {
 		// Splash stays eight seconds before opening build index 1.
 		yield return new WaitForSeconds (8);
