@@ -31,8 +31,7 @@ public class DragOldObjects : MonoBehaviour
         {
             Vector3 ConvertedPos = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
             Vector3 touchPos = new Vector2(ConvertedPos.x, ConvertedPos.y);
-            if (Input.GetTouch(0).phase == TouchPhase.Began && !detected && GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos)
-            && !detected)
+            if (Input.GetTouch(0).phase == TouchPhase.Began && !detected && GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos))
             {
                 if (Appcontroller.isMusic)
                 {
