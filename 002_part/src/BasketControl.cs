@@ -6,7 +6,6 @@ using UnityEngine;
 public class BasketControl : MonoBehaviour {
     public GameObject[] Basket;
     Vector3 pos;
-    Vector3 TempPos;
     int XValue =0;
 	// Use this for initialization
 	void Start () {
@@ -16,9 +15,8 @@ public class BasketControl : MonoBehaviour {
             {
                 if (Gamecontroller.SelectedFruit[i] == Basket[j].gameObject.name)
                 {
-                    TempPos = Basket[j].transform.position;
                     // Row starts at x -12 and z -1, keeping each fruit's own height.
-                    pos = new Vector3(-12f, TempPos.y, -1f);
+                    pos = new Vector3(-12f, Basket[j].transform.position.y, -1f);
                     // Each match moves one unit right, e.g. the third match lands at x -10.
                     pos.x += XValue;
                     Basket[j].transform.position = pos;
