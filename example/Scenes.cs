@@ -97,7 +97,7 @@ public static class Scenes
 		{
 			trolleys[k] = Make("Trolley" + (k + 1), 5, 0, null, false);
 			items[k] = ShelfItems.Select((name, i) => Sprite(name, Column(i, 3), Row(i), trolleys[k], false)).ToArray();
-			for (int i = 0; i < 9; i++)
+			for (int i = 0; i < items[k].Length; i++)
 				if (i / 3 != k)
 					items[k][i].tag = "done";
 			dragTrolleys[k] = Make("DragTrolley" + (k + 1), 5, -4, null, false);
